@@ -1,0 +1,16 @@
+using UnityEngine;
+using Xunit;
+
+public class ExplosionTests
+{
+    [Fact]
+    public void StartTintsThrowsTrailsAndCracklesInThePickedColor()
+    {
+        Explosion explosion = Program.Explode("isBasicExplosion=false", "explosionDetail=true", "trails=4", "crackling=true");
+        Color color = explosion.renderer.material.GetColor("_TintColor");
+        Assert.Contains(color, explosion.explosionColors);
+        Assert.Equal(color with { a = 0.1f }, explosion.glow.material.GetColor("_TintColor"));
+        Assert.Equal(color, GameObject.scene[^1].renderer.material.GetColor("_TintColor"));
+        Assert.Equal(4, GameObject.scene.FindAll(trail => trail.transform.parent?.gameObject.name == "RocketLauncher").Count);
+    }
+}
