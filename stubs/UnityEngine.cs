@@ -54,7 +54,10 @@ public class Transform : Component
     public Transform parent;
 }
 
-public class Renderer : Component { public Material material = new(); }
+public class Renderer : Component
+{
+    public Material material = new();
+}
 
 public class Material : Dictionary<string, Color>
 {
@@ -62,9 +65,15 @@ public class Material : Dictionary<string, Color>
     public Color GetColor(string name) => this.GetValueOrDefault(name);
 }
 
-public class AudioSource : Component { public float pitch = 1; }
+public class AudioSource : Component
+{
+    public float pitch = 1;
+}
 
-public class Rigidbody : Component { public Vector3 velocity; }
+public class Rigidbody : Component
+{
+    public Vector3 velocity;
+}
 
 public record WaitForSeconds(float seconds);
 
