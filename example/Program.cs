@@ -1,4 +1,4 @@
-// Does Unity's part for src/Explosion.cs: the scene, the inspector's name=value settings, the run.
+// Does Unity's part for src/Explosion.cs: the scene, the inspector's settings, the run.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -18,8 +18,9 @@ public partial class Program
         glow.renderer = new();
         trail.rigidbody = new();
         crackling.renderer = new();
-        Explosion explosion = new() { gameObject = exploding, glow = glow.renderer, explosionColors = [new(1, 0, 0, 1), new(0, 0, 1, 1)],
-            trail = trail.transform, cracklingEffect = crackling.transform };
+        Explosion explosion = new() { gameObject = exploding, glow = glow.renderer, trail = trail.transform };
+        explosion.explosionColors = [new(1, 0, 0, 1), new(0, 0, 1, 1)];
+        explosion.cracklingEffect = crackling.transform;
         foreach (string setting in settings)
         {
             string[] pair = setting.Split('=');

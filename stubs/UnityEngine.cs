@@ -15,7 +15,7 @@ public class GameObject
     public GameObject(string name)
     {
         this.name = name;
-        transform = new Transform { gameObject = this };
+        transform = new() { gameObject = this };
         scene.Add(this);
     }
 

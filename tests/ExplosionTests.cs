@@ -4,7 +4,7 @@ using Xunit;
 public class ExplosionTests
 {
     [Fact]
-    public void StartTintsThrowsTrailsAndCracklesInThePickedColor()
+    public void StartUsesOnePickedColorAndThrowsTrails()
     {
         Explosion explosion = Program.Explode("isBasicExplosion=false", "explosionDetail=true", "trails=4", "crackling=true");
         Color color = explosion.renderer.material.GetColor("_TintColor");
