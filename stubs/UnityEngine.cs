@@ -45,7 +45,9 @@ public class Component
     }
 }
 
-public class MonoBehaviour : Component { }
+public class MonoBehaviour : Component
+{
+}
 
 public class Transform : Component
 {
@@ -81,7 +83,9 @@ public record struct Color(float r, float g, float b, float a);
 
 public record struct Vector3(float x, float y, float z);
 
-public struct Quaternion { }
+public struct Quaternion
+{
+}
 
 public static class Random
 {
