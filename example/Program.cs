@@ -27,7 +27,9 @@ public partial class Program
             System.Reflection.FieldInfo field = typeof(Explosion).GetField(pair[0]);
             field.SetValue(explosion, Convert.ChangeType(pair[1], field.FieldType));
         }
-        for (IEnumerator start = explosion.Start(); start.MoveNext();) { }
+        for (IEnumerator start = explosion.Start(); start.MoveNext();)
+        {
+        }
         return explosion;
     }
 }
