@@ -69,7 +69,7 @@ public class Material : Dictionary<string, Color>
 
 public class AudioSource : Component
 {
-    public float pitch = 1;
+    public float pitch;
 }
 
 public class Rigidbody : Component
