@@ -39,8 +39,6 @@ public class Component
             copy.renderer = new();
         if (original.rigidbody)
             copy.rigidbody = new();
-        copy.transform.position = position;
-        copy.transform.rotation = rotation;
         return copy.transform;
     }
 }
